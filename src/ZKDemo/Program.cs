@@ -1,0 +1,18 @@
+namespace ZKDemo
+{
+    internal static class Program
+    {
+        /// <summary>
+        ///  The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            // To customize application configuration such as set high DPI settings or default font,
+            // see https://aka.ms/applicationconfiguration.
+            ApplicationConfiguration.Initialize();
+            // The application's message loop runs on this STA thread until the main form closes.
+            Application.Run(new ZKIssuerMain());
+        }
+    }
+}
