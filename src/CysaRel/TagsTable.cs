@@ -179,9 +179,7 @@ namespace CysaRel
                 NewRow[7] = rssi;
                 for (int i = 0; i <= 16; i++)
                     NewRow[8 + i] = "0";
-                // This indexes with the raw ant rather than the clamped iAnt. An antenna number
-                // above 16 therefore reaches past ANT16.
-                NewRow[8 + Convert.ToInt32(ant)] = "1";
+                NewRow[8 + iAnt] = "1";
                 NewRow[25] = GetAntString(NewRow);
                 _Table.Rows.Add(NewRow);
                 _Table.AcceptChanges();
@@ -194,7 +192,7 @@ namespace CysaRel
                     Row.BeginEdit();
                     Row[6] = (Convert.ToInt32(Row[6]) + 1).ToString();
                     Row[7] = rssi;
-                    Row[8 + Convert.ToInt32(ant)] = (Convert.ToInt32(Row[8 + Convert.ToInt32(ant)]) + 1).ToString();
+                    Row[8 + iAnt] = (Convert.ToInt32(Row[8 + iAnt]) + 1).ToString();
                     Row[25] = GetAntString(Row);
                     Row.EndEdit();
                 }
