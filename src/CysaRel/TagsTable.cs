@@ -159,6 +159,7 @@ namespace CysaRel
             // This overload matches on EPC alone, while the TagInfo overload matches on both EPC
             // and PC. A row inserted by one overload may therefore not be matched by the other.
             DataRow[] Rows = _Table.Select(string.Format("EPC = '{0}'", epc));
+            AllTags++;
 
             int iAnt = Math.Min(Convert.ToInt32(ant), 16);
             MaxAntNum = Math.Max(iAnt, MaxAntNum);

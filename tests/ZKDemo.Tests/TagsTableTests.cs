@@ -50,6 +50,7 @@ namespace ZKDemo.Tests
             Assert.Equal("2", tags.Table.Rows[0]["COUNT"]);
             Assert.Equal("2", tags.Table.Rows[0]["ANT00"]);
             Assert.Equal("-45", tags.Table.Rows[0]["RSSI"]);
+            Assert.Equal(4, tags.AllTags);
         }
 
         [Fact]
